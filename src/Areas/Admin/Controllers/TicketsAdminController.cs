@@ -1,7 +1,11 @@
 namespace Tickets.Areas.Admin.Controllers {
+    using System;
     using System.Collections.Generic;
+    using System.IO;
+    using System.Web;
     using System.Web.Mvc;
     using System.Web.Script.Serialization;
+    using Tickets.Models;
 
     public class TicketsAdminController : Controller {
 
@@ -18,6 +22,24 @@ namespace Tickets.Areas.Admin.Controllers {
             var data = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(
                 System.IO.File.ReadAllText(Server.MapPath("~/App_Data/ticketdata.json")));
             return Json(new[] { data["users"], data["priorities"], data["brands"], data["statuses"] });
+        }
+
+        /// <summary>
+        /// Stores each posted file under a new unique id in App_Data/uploads, and answers the id
+        /// with the file's name.
+        /// </summary>
+        [HttpPost]
+        public ActionResult Upload() {
+            string folder = Server.MapPath("~/App_Data/uploads");
+            Directory.CreateDirectory(folder);
+            var stored = new List<TicketAttachment>();
+            for (int i = 0; i < Request.Files.Count; i++) {
+                HttpPostedFileBase file = Request.Files[i];
+                string id = Guid.NewGuid().ToString("N");
+                file.SaveAs(Path.Combine(folder, id));
+                stored.Add(new TicketAttachment { filename = file.FileName, fileuniqueid = id });
+            }
+            return Json(stored);
         }
     }
 }
