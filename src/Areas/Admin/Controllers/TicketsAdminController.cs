@@ -2,12 +2,15 @@ namespace Tickets.Areas.Admin.Controllers {
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using System.Web;
     using System.Web.Mvc;
     using System.Web.Script.Serialization;
     using Tickets.Models;
 
     public class TicketsAdminController : Controller {
+
+        private static readonly object ticketLock = new object();
 
         public ActionResult AdminNewTicket() {
             return View();
@@ -40,6 +43,31 @@ namespace Tickets.Areas.Admin.Controllers {
                 stored.Add(new TicketAttachment { filename = file.FileName, fileuniqueid = id });
             }
             return Json(stored);
+        }
+
+        /// <summary>
+        /// Saves a new ticket under the next number in App_Data/tickets, with the uploaded files it
+        /// names (the single "0" entry means none), and answers that number. The comment is the
+        /// editor's HTML, so the request is not validated.
+        /// </summary>
+        [HttpPost, ValidateInput(false)]
+        public ActionResult SaveTicket(Ticket ticket) {
+            try {
+                var serializer = new JavaScriptSerializer();
+                ticket.attachments = serializer.Deserialize<List<TicketAttachment>>(ticket.attached_files)
+                    .Where(f => f.filename != "0").ToList();
+                string folder = Server.MapPath("~/App_Data/tickets");
+                lock (ticketLock) {
+                    Directory.CreateDirectory(folder);
+                    ticket.ticketno = Directory.GetFiles(folder, "*.json")
+                        .Select(f => int.Parse(Path.GetFileNameWithoutExtension(f)))
+                        .DefaultIfEmpty(0).Max() + 1;
+                    System.IO.File.WriteAllText(Path.Combine(folder, ticket.ticketno + ".json"), serializer.Serialize(ticket));
+                }
+                return Json(new { Newticketno = ticket.ticketno });
+            } catch (Exception ex) {
+                return Json(new { ErrorMessage = ex.Message });
+            }
         }
     }
 }
