@@ -7,6 +7,9 @@ namespace Tickets.Tests {
     using System.Net.Sockets;
     using System.Text;
     using System.Threading;
+    using OpenQA.Selenium;
+    using OpenQA.Selenium.Chrome;
+    using OpenQA.Selenium.Support.UI;
     using Xunit;
 
     /// <summary>
@@ -64,6 +67,20 @@ namespace Tickets.Tests {
 
         public string AppData(string path) {
             return Path.Combine(Root, "src", "App_Data", path);
+        }
+
+        /// <summary>
+        /// Opens the page in headless Chromium, once bindmaster has drawn the submit buttons and the
+        /// editor is ready.
+        /// </summary>
+        public ChromeDriver OpenPage() {
+            var options = new ChromeOptions { BinaryLocation = "/usr/bin/chromium" };
+            options.AddArguments("--headless", "--no-sandbox", "--disable-dev-shm-usage");
+            var browser = new ChromeDriver(ChromeDriverService.CreateDefaultService("/usr/bin", "chromedriver"), options);
+            browser.Navigate().GoToUrl(Client.BaseAddress + PagePath.TrimStart('/'));
+            new WebDriverWait(browser, TimeSpan.FromSeconds(30)).Until(b => (bool)((IJavaScriptExecutor)b).ExecuteScript(
+                "return $('.sticket').length > 0 && CKEDITOR.instances.txtDescription.status == 'ready';"));
+            return browser;
         }
 
         public void Dispose() {

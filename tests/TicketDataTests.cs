@@ -5,6 +5,7 @@ namespace Tickets.Tests {
     using System.Net.Http;
     using System.Threading.Tasks;
     using System.Web.Script.Serialization;
+    using OpenQA.Selenium.Chrome;
     using Xunit;
 
     [Collection("Site")]
@@ -38,6 +39,29 @@ namespace Tickets.Tests {
             Assert.Equal(
                 serializer.Serialize(new[] { file["users"], file["priorities"], file["brands"], file["statuses"] }),
                 serializer.Serialize(answer));
+        }
+
+        [Fact]
+        public void NamesShowInThePageAsTheyAreWritten() {
+            string file = site.AppData("ticketdata.json");
+            string data = File.ReadAllText(file);
+            try {
+                File.WriteAllText(file, @"{
+  ""users"": [ { ""group"": ""Support \""Tier 2\"""", ""user_id"": 1, ""user_name"": ""Tom Hale <IT>"" } ],
+  ""priorities"": [ { ""priority_id"": 1, ""priority_name"": ""High <24h>"" } ],
+  ""brands"": [ { ""brand_id"": 1, ""brand_name"": ""Acme <EU>"" } ],
+  ""statuses"": [ { ""status_id"": 1, ""status_name"": ""Open <new>"" }, { ""status_id"": 2, ""status_name"": ""On hold <vendor>"" } ]
+}");
+                using (ChromeDriver browser = site.OpenPage()) {
+                    Assert.Equal(
+                        "Support \"Tier 2\"|Tom Hale <IT>|High <24h>|Acme <EU>|Submit as  Open <new>|Submit as  On hold <vendor>",
+                        browser.ExecuteScript("return [$('#ddlassignee optgroup').attr('label'), $('#ddlassignee option').eq(1).text(), " +
+                            "$('#ddlpriority option').eq(1).text(), $('#ddlbrand option').eq(1).text()]" +
+                            ".concat($('.sticket').map(function () { return $(this).text(); }).get()).join('|');"));
+                }
+            } finally {
+                File.WriteAllText(file, data);
+            }
         }
     }
 }
