@@ -4,8 +4,12 @@ namespace Tickets.Tests {
     using System.IO;
     using System.Net.Http;
     using System.Text;
+    using System.Threading;
     using System.Threading.Tasks;
     using System.Web.Script.Serialization;
+    using OpenQA.Selenium;
+    using OpenQA.Selenium.Chrome;
+    using OpenQA.Selenium.Support.UI;
     using Xunit;
 
     [Collection("Site")]
@@ -70,6 +74,24 @@ namespace Tickets.Tests {
 
             Assert.True(answer.ContainsKey("ErrorMessage"));
             Assert.False(answer.ContainsKey("Newticketno"));
+        }
+
+        [Fact]
+        public void ClickingSubmitAgainOrAnotherStatusSavesTheTicketOnce() {
+            string folder = site.AppData("tickets");
+            int before = Directory.Exists(folder) ? Directory.GetFiles(folder).Length : 0;
+
+            using (ChromeDriver browser = site.OpenPage()) {
+                browser.ExecuteScript("$('#ddlassignee').val('2'); $('#txtSubject').val('Printer jams');" +
+                    "CKEDITOR.instances.txtDescription.setData('<p>It jams.</p>');");
+                var wait = new WebDriverWait(browser, System.TimeSpan.FromSeconds(30));
+                wait.Until(b => (string)((IJavaScriptExecutor)b).ExecuteScript("return CKEDITOR.instances.txtDescription.getData();") != "");
+                browser.ExecuteScript("var buttons = $('.sticket'); buttons[0].click(); buttons[0].click(); buttons[1].click();");
+                wait.Until(b => b.Url.Contains("ticketno="));
+            }
+            Thread.Sleep(1000);
+
+            Assert.Equal(before + 1, Directory.GetFiles(folder).Length);
         }
     }
 }
